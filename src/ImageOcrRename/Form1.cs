@@ -104,9 +104,9 @@ namespace ImageOcrRename
                 string srtPath = System.IO.Path.GetDirectoryName(
                                  System.Reflection.Assembly.GetExecutingAssembly().Location);
 
-                string stImgPath = srtPath + @"\" + @"image";
-                string stTesDicPath = srtPath + @"\" + "tessdata";
-                string stLogPath = srtPath + @"\" + "log";
+                string stImgPath = srtPath + Path.DirectorySeparatorChar + @"image";
+                string stTesDicPath = srtPath + Path.DirectorySeparatorChar + "tessdata";
+                string stLogPath = srtPath + Path.DirectorySeparatorChar + "log";
 
                 // 画像フォルダの存在チェック
                 if (!Directory.Exists(stImgPath))
@@ -129,14 +129,14 @@ namespace ImageOcrRename
                 txtDicFolder.Text = stTesDicPath;
 
                 // 辞書フォルダの必要ファイルの存在チェック
-                string stDicJpnFile = txtDicFolder.Text + @"\jpn.traineddata";
+                string stDicJpnFile = txtDicFolder.Text + Path.DirectorySeparatorChar + "jpn.traineddata";
                 if (!System.IO.File.Exists(stDicJpnFile))
                 {
                     showErrorMsgLog("日本語用ファイルがみつかりませんでした：" + stDicJpnFile);
                     return false;
                 }
 
-                string stDicEngFile = txtDicFolder.Text + @"\eng.traineddata";
+                string stDicEngFile = txtDicFolder.Text + Path.DirectorySeparatorChar + "eng.traineddata";
                 if (!System.IO.File.Exists(stDicEngFile))
                 {
                     showErrorMsgLog("英語用ファイルがみつかりませんでした：" + stDicEngFile);
@@ -598,7 +598,7 @@ namespace ImageOcrRename
             }
 
             // ファイルチェック
-            string stImgFile = txtImgFolder.Text + @"\" + txtImgFile.Text;
+            string stImgFile = txtImgFolder.Text + Path.DirectorySeparatorChar + txtImgFile.Text;
             if (!File.Exists(stImgFile))
             {
                 showErrorMsgLog("画像ファイルが見つかりませんでした：" + stImgFile);
@@ -689,7 +689,7 @@ namespace ImageOcrRename
 
             // 同じファイル名が存在しているかチェック
             string preName = Path.GetExtension(txtImgFile.Text);
-            if (File.Exists(txtImgFolder.Text + @"\" + fileName + preName))
+            if (File.Exists(txtImgFolder.Text + Path.DirectorySeparatorChar + fileName + preName))
             {
                 showErrorMsgBox("すでに同じ名前のファイルが存在します。");
                 return false;
@@ -722,7 +722,7 @@ namespace ImageOcrRename
                 Graphics g = Graphics.FromImage(bmp);
 
                 // 表示対象とする画像
-                string imagePath = txtImgFolder.Text + @"\" + txtImgFile.Text;
+                string imagePath = txtImgFolder.Text + Path.DirectorySeparatorChar + txtImgFile.Text;
                 Image image = Image.FromFile(imagePath);
 
                 // 原寸の横幅・高さを取得して画面に反映
@@ -808,15 +808,15 @@ namespace ImageOcrRename
 
                 if (rdoJpn.Checked)
                 {
-                    strLang = "JPN";
+                    strLang = "jpn";
                 }
                 else if (rdoEng.Checked)
                 {
-                    strLang = "ENG";
+                    strLang = "eng";
                 }
 
                 // OCR処理
-                using (var img = new Bitmap(txtImgFolder.Text + @"\" + txtImgFile.Text))
+                using (var img = new Bitmap(txtImgFolder.Text + Path.DirectorySeparatorChar + txtImgFile.Text))
                 {
                     using (var ocr = new TesseractEngine(txtDicFolder.Text, strLang))
                     {
@@ -958,7 +958,7 @@ namespace ImageOcrRename
         private void btnRename_Click(object sender, EventArgs e)
         {
 
-            string strPath = txtImgFolder.Text + @"\" + txtImgFile.Text;
+            string strPath = txtImgFolder.Text + Path.DirectorySeparatorChar + txtImgFile.Text;
 
             // 拡張子は引き継ぐ
             string stExf = Path.GetExtension(strPath);
@@ -985,7 +985,7 @@ namespace ImageOcrRename
                 stNewName = stNewName + stExf;
 
                 // 新ファイル名
-                string strNewPath = txtImgFolder.Text + @"\" + stNewName;
+                string strNewPath = txtImgFolder.Text + Path.DirectorySeparatorChar + stNewName;
 
                 // 警告音
                 if(chkBeep.Checked)
@@ -1236,7 +1236,7 @@ namespace ImageOcrRename
 
             // 保存先はログフォルダ
             System.IO.StreamWriter writer = new System.IO.StreamWriter(
-                 txtLogFolder.Text + @"\" + stLogFile
+                 txtLogFolder.Text + Path.DirectorySeparatorChar + stLogFile
                 , false
                 , System.Text.Encoding.GetEncoding("shift_jis"));
 
