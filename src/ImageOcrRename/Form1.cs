@@ -350,7 +350,7 @@ namespace ImageOcrRename
             if (isPlus)
             {
                 // 最大値を超える場合はサイズ変更を行わない
-                if (maxWidth <= x + w)
+                if (maxWidth < x + w + unitPixel)
                 {
                     return;
                 }
@@ -360,7 +360,7 @@ namespace ImageOcrRename
             else // 横DOWNの場合
             {
                 // 横移動幅が0以下の場合はサイズ変更を行わない
-                if (w <= 0)
+                if (w - unitPixel < 0)
                 {
                     return;
                 }
@@ -404,7 +404,7 @@ namespace ImageOcrRename
             if (isPlus)
             {
                 // 最大値を超える場合はサイズ変更を行わない
-                if (maxHeight <= y + h)
+                if (maxHeight < y + h + unitPixel)
                 {
                     return;
                 }
@@ -414,7 +414,7 @@ namespace ImageOcrRename
             else // 縦DOWNの場合
             {
                 // 縦移動幅が0以下の場合はサイズ変更を行わない
-                if (h <= 0)
+                if (h - unitPixel < 0)
                 {
                     return;
                 }
