@@ -1488,7 +1488,7 @@ namespace ImageOcrRename
         // プリセットの選択値を取得
         private void cmbPreset_SelectedValueChanged(object sender, EventArgs e)
         {
-             string pst = cmbPreset.SelectedValue.ToString();
+             string pst = Convert.ToString(cmbPreset.SelectedValue);
 
             // ロードが終わっていて、値が入っているなら画面にセット
             if (isLoadEnd && pst != "")

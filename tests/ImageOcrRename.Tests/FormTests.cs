@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using ImageOcrRename;
 using Xunit;
 
@@ -373,18 +374,64 @@ public class FormTests : IDisposable
         Assert.StartsWith("new.pngへのリネーム時に、想定外のエラー発生。", text);
     }
 
+    static string[] Presets()
+    {
+        return XDocument.Load("setting.xml").Descendants("preset")
+            .Select(p => p.Element("name").Value + "=" + p.Element("position").Value).ToArray();
+    }
+
     [Fact]
-    public void Explore()
+    public void Preset_AddOverwriteChooseUpdateDelete()
     {
         Img(imageDir, "a.png", 1920, 1080);
         Run(f =>
         {
             var combo = Get<ComboBox>(f, "cmbPreset");
-            Region(f, "9", "9", "9", "9");
-            combo.Text = "p1";
-            Console.WriteLine("EXPLORE " + combo.SelectedIndex + " " + string.Join(",", RegionNow(f)) + " " + combo.Text);
+            Region(f, "10", "20", "30", "40");
+            Set(f, "txtNewPresetName", "p2");
+            Press(f, "btnAddXml");
+            Assert.Equal(new[] { "p1=1,2,3,4", "p2=10,20,30,40" }, Presets());
+            Assert.Equal(3, combo.Items.Count);
+            Region(f, "5", "6", "7", "8");
+            Set(f, "txtNewPresetName", "p1");
+            Press(f, "btnAddXml");
+            Assert.Equal(new[] { "p1=5,6,7,8", "p2=10,20,30,40" }, Presets());
+
+            Press(f, "btnClear");
+            combo.SelectedIndex = 2;
+            Assert.Equal(new[] { "10", "20", "30", "40" }, RegionNow(f));
+
+            // 変更：範囲を変えてから、プリセット名をコンボに入力する
+            Region(f, "1", "1", "1", "1");
+            combo.SelectedIndex = -1;
+            ((TextBox)typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(combo)).Text = "p2";
             Press(f, "btnUpdXml");
-            Console.WriteLine("EXPLORE " + File.ReadAllText("setting.xml") + string.Join(",", dialogs));
+            Assert.Equal(new[] { "p1=5,6,7,8", "p2=1,1,1,1" }, Presets());
+
+            // 削除：同じ範囲のプリセットを選び直すと選択が残る
+            combo.SelectedIndex = 1;
+            combo.SelectedIndex = 1;
+            Press(f, "btnDelXml");
+            Assert.Equal(new[] { "p2=1,1,1,1" }, Presets());
+            Assert.Equal(2, combo.Items.Count);
+            Assert.Equal(new[] { "質問", "質問", "質問", "質問" }, dialogs);
         });
+    }
+
+    [Theory]
+    [InlineData("", "1")]
+    [InlineData("p3", "x")]
+    public void Preset_EmptyOrNonNumericGivesErrorAndKeepsXml(string name, string x)
+    {
+        Img(imageDir, "a.png", 100, 100);
+        string before = File.ReadAllText("setting.xml");
+        Run(f =>
+        {
+            Region(f, x, "1", "1", "1");
+            Set(f, "txtNewPresetName", name);
+            Press(f, "btnAddXml");
+            Assert.Equal(new[] { "エラー" }, dialogs);
+        });
+        Assert.Equal(before, File.ReadAllText("setting.xml"));
     }
 }
