@@ -520,7 +520,7 @@ namespace ImageOcrRename
         private void chgPrecNextBtn()
         {
             // 未読込の場合
-            if (idxFile == -1)
+            if (idxFile == -1 || imgFiles.Count <= 1)
             {
                 btnPrevImg.Enabled = false;
                 btnNextImg.Enabled = false;

@@ -175,6 +175,7 @@ public class FormTests : IDisposable
             Assert.Equal(new[] { "エラー" }, dialogs);
             Assert.Contains("対象フォルダ内に画像ファイルがありません。", Txt(f, "txtMsg"));
             Assert.Equal("0", Txt(f, "lblFileAll"));
+            Assert.False(next.Enabled);
         });
     }
 
