@@ -27,6 +27,7 @@ namespace ImageOcrRename
             自動回転などの機能は要らない。
         ******************************************/
         private bool isLoadEnd = false;
+        private bool isPresetSet = false; // プリセットを画面にセット中
         private const int unitPixel = 10; // 読取範囲調整の単位
 
         // 画像ファイル名とインデックスを取得
@@ -1494,18 +1495,20 @@ namespace ImageOcrRename
             if (isLoadEnd && pst != "")
             {
                 string[] poss = pst.Split(',');
+                isPresetSet = true;
                 txtRecX.Text = poss[0].Trim();
                 txtRecY.Text = poss[1].Trim();
                 txtRecW.Text = poss[2].Trim();
                 txtRecH.Text = poss[3].Trim();
+                isPresetSet = false;
             }
         }
 
         // プリセットを選択しなおす
         private void resetCombo()
         {
-            // プリセットが定義されている場合、空白を選択
-            if (cmbPreset.Items.Count > 0 && cmbPreset.SelectedIndex > -1)
+            // プリセットが定義されていて、プリセットをセット中でない場合、空白を選択
+            if (!isPresetSet && cmbPreset.Items.Count > 0 && cmbPreset.SelectedIndex > -1)
             {
                 cmbPreset.SelectedIndex = 0;
             }

@@ -409,9 +409,10 @@ public class FormTests : IDisposable
             Press(f, "btnUpdXml");
             Assert.Equal(new[] { "p1=5,6,7,8", "p2=1,1,1,1" }, Presets());
 
-            // 削除：同じ範囲のプリセットを選び直すと選択が残る
+            // 削除：範囲の違うプリセットを選んでも選択が残る
             combo.SelectedIndex = 1;
-            combo.SelectedIndex = 1;
+            Assert.Equal("p1", combo.Text);
+            Assert.Equal(new[] { "5", "6", "7", "8" }, RegionNow(f));
             Press(f, "btnDelXml");
             Assert.Equal(new[] { "p2=1,1,1,1" }, Presets());
             Assert.Equal(2, combo.Items.Count);
