@@ -76,7 +76,7 @@ namespace ImageOcrRename
             {
                 idxFile = 0;
             }
-            chgPrecNextBtn();
+            chgPrevNextBtn();
 
             showImgFileName(); // ファイル名の表示
 
@@ -102,12 +102,12 @@ namespace ImageOcrRename
 
                 // exeファイルのパスを取得
                 // ※exeファイルの直下にimageフォルダがある場合
-                string srtPath = System.IO.Path.GetDirectoryName(
+                string strPath = System.IO.Path.GetDirectoryName(
                                  System.Reflection.Assembly.GetExecutingAssembly().Location);
 
-                string stImgPath = srtPath + Path.DirectorySeparatorChar + @"image";
-                string stTesDicPath = srtPath + Path.DirectorySeparatorChar + "tessdata";
-                string stLogPath = srtPath + Path.DirectorySeparatorChar + "log";
+                string stImgPath = strPath + Path.DirectorySeparatorChar + @"image";
+                string stTesDicPath = strPath + Path.DirectorySeparatorChar + "tessdata";
+                string stLogPath = strPath + Path.DirectorySeparatorChar + "log";
 
                 // 画像フォルダの存在チェック
                 if (!Directory.Exists(stImgPath))
@@ -518,7 +518,7 @@ namespace ImageOcrRename
         }
 
         // 画像を前後する場合のボタン押下の状態を管理
-        private void chgPrecNextBtn()
+        private void chgPrevNextBtn()
         {
             // 未読込の場合
             if (idxFile == -1 || imgFiles.Count <= 1)
@@ -568,7 +568,7 @@ namespace ImageOcrRename
         private void showImgFileName()
         {
             // ボタンの押下状態を調整
-            chgPrecNextBtn();
+            chgPrevNextBtn();
             showMsg(""); // 入力が空の場合の対応
 
             txtOcr.Text = ""; // OCR結果を初期化
@@ -689,8 +689,8 @@ namespace ImageOcrRename
             }
 
             // 同じファイル名が存在しているかチェック
-            string preName = Path.GetExtension(txtImgFile.Text);
-            if (File.Exists(txtImgFolder.Text + Path.DirectorySeparatorChar + fileName + preName))
+            string stExt = Path.GetExtension(txtImgFile.Text);
+            if (File.Exists(txtImgFolder.Text + Path.DirectorySeparatorChar + fileName + stExt))
             {
                 showErrorMsgBox("すでに同じ名前のファイルが存在します。");
                 return false;
@@ -962,7 +962,7 @@ namespace ImageOcrRename
             string strPath = txtImgFolder.Text + Path.DirectorySeparatorChar + txtImgFile.Text;
 
             // 拡張子は引き継ぐ
-            string stExf = Path.GetExtension(strPath);
+            string stExt = Path.GetExtension(strPath);
             string stNewName = "";
             try
             {
@@ -983,7 +983,7 @@ namespace ImageOcrRename
                     return;
                 }
 
-                stNewName = stNewName + stExf;
+                stNewName = stNewName + stExt;
 
                 // 新ファイル名
                 string strNewPath = txtImgFolder.Text + Path.DirectorySeparatorChar + stNewName;
@@ -1108,9 +1108,9 @@ namespace ImageOcrRename
                 foreach (var imgType in imgKind)
                 {
                     //指定されたフォルダ内にある*.jpg、*.jpeg、*.png、*.bmpを取得
-                    string[] tarFolder = Directory.GetFiles(txtImgFolder.Text, imgType);
+                    string[] tarFiles = Directory.GetFiles(txtImgFolder.Text, imgType);
 
-                    foreach (string s in tarFolder)
+                    foreach (string s in tarFiles)
                     {
                         //ファイル名だけ取得
                         string fileName = Path.GetFileName(s);
@@ -1129,7 +1129,7 @@ namespace ImageOcrRename
                 // 先頭位置
                 idxFile = 0;
 
-                chgPrecNextBtn(); // ステータス変更
+                chgPrevNextBtn(); // ステータス変更
 
                 // 取得済み確認　必要に応じて画像自動表示
                 int iIdxFile = idxFile + 1;
