@@ -503,7 +503,7 @@ namespace ImageOcrRename
             else // 倍率が小さくなってた場合は元画像の座標に戻す
             {
                 // intにキャストすれば小数点以下は切り捨て
-                rst = (int)((double)value / perImg);
+                rst = (int)(value / perImg);
 
             }
 
@@ -778,7 +778,7 @@ namespace ImageOcrRename
         // 指定した値同士の%を返却
         private double getPercent(int i, int j)
         {
-            return (double)i / (double)j;
+            return (double)i / j;
         }
 
         // OCRボタン押下⇒メインの動き
@@ -1270,8 +1270,8 @@ namespace ImageOcrRename
             }
 
             // 数値のみ可
-            if (!form1.isNum(txtRecX.Text) || !form1.isNum(txtRecY.Text)
-                || !form1.isNum(txtRecW.Text) || !form1.isNum(txtRecH.Text))
+            if (!isNum(txtRecX.Text) || !isNum(txtRecY.Text)
+                || !isNum(txtRecW.Text) || !isNum(txtRecH.Text))
             {
                 showErrorMsgBox("指定範囲には数値を入力してください。");
                 return false;
